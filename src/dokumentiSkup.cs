@@ -20,6 +20,8 @@ namespace klasifikator
 	/// 6. udaljenost - dohvaca udaljenost dva dokumenta po nekoj od 4 metode
 	/// 7. dohvati_K - dohvaca K najblizih po udaljenosti u ovom skupu dokumenata  dokumentu
 	/// 8. klasificiraj_FKNN - provodi pripadanje fuzzy-skupa kategorijama i vraca procijenjenu kategoriju
+	/// 9. izracunaj_tfidf - za skup za ucenje racuna broj dokumenata svake rijeci, norme ili tezine rijeci
+	/// 10. klasificiraj_KNN - vraca kategoriju s najvise glasova medju K najblizih dokumenata
 	/// </summary>
 	
 	public class dokumentiSkup
@@ -164,6 +166,29 @@ namespace klasifikator
 			foreach (dokument d in lista_dokum)
 			{
 				d.poredaj();
+				prozor.PerformStep();
+			}
+		}
+
+		/// <summary>
+		/// Za svaku rijec broji dokumente u kojima se pojavljuje (lista_rijeci); za zast == 2 racuna normu
+		/// svakog dokumenta, za zast == 3 tezinu svake rijeci. Poziva se prije dodaj_kraj_poredaj.
+		/// </summary>
+		public void izracunaj_tfidf(byte zast, ref ProgressBar prozor)
+		{
+			prozor.Minimum = 0;
+			prozor.Maximum = broj_dok;
+			prozor.Value = 0;
+			prozor.Step = 1;
+			lista_rijeci = new byte[broj_rijeci];
+			foreach (dokument d in lista_dokum)
+				foreach (rijec r in d.lista_rijeci) lista_rijeci[r.broj]++;
+			foreach (dokument d in lista_dokum)
+			{
+				foreach (rijec r in d.lista_rijeci)
+					if (zast == 2) d.norm = d.norm + Math.Pow(r.broj_pojavljivanja,2);
+					else if (zast == 3) r.tezina = r.broj_pojavljivanja * Math.Log10((broj_dok + 1d) / (lista_rijeci[r.broj] + 1));
+				if (zast == 2) d.norm = Math.Sqrt(d.norm);
 				prozor.PerformStep();
 			}
 		}
@@ -385,6 +410,25 @@ namespace klasifikator
 					i+1);
 				polje_K.Sort();
 			}
+		}
+
+		/// <summary>
+		/// Klasificira dokument KNN metodom: svaki od K najblizih dokumenata daje glas svojoj kategoriji,
+		/// a kod jednakog broja glasova pobjeduje manji broj kategorije (kao dohvati_max)
+		/// </summary>
+		public int klasificiraj_KNN(dokument dok, int K, byte zast)
+		{
+			if (K >= broj_dok) throw new Exception("Nemoguca klasifikacija! Prevelik parametar K");
+			if (K <= 0) throw new Exception("Nemoguca klasifikacija! Krivo zadan parametar K");
+			ArrayList KNajbl = new ArrayList(K+1);
+			dohvati_K(dok, K, ref KNajbl, zast);
+			kategorijaFuzzySet glasovi = new kategorijaFuzzySet(kategorije.broj);
+			for (int i = 0; i < K; i++)
+			{
+				int kat = ((dokument)lista_dokum[((KSet) KNajbl[i]).broj-1]).broj_kategorije;
+				glasovi.postavi_vrijednost(glasovi.dohvati_vrijednost(kat) + 1, kat);
+			}
+			return glasovi.dohvati_max();
 		}
 
 		/// <summary>
