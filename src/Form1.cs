@@ -505,13 +505,14 @@ namespace klasifikator
 		}
 	
 		/// <summary>
-		/// Classifies every test document and updates the per-category counts. Any exception,
-		/// including a non-numeric k or m, re-enables the group and leaves earlier results as they
-		/// were.
+		/// Classifies every test document and counts the per-category measures from zero. Any
+		/// exception, including a non-numeric k or m, re-enables the group for another run.
 		/// </summary>
 		private void button1_Click(object sender, System.EventArgs e)
 		{
 			this.groupBox_klas.Enabled = false;
+			tocno = 0;
+			foreach(kategorijaInfo kat in lista_kategorija.lista_kategorija) kat.TP = kat.FP = kat.FN = kat.TN = kat.broj_dok = 0;
 			dokumentiSkup skupZaKlasu = new dokumentiSkup(lista_kategorija);
 			int index = 0;
 			try
@@ -550,7 +551,7 @@ namespace klasifikator
 				// must equal the document count.
 				lista_kategorija.provjeri_kategorije(skupZaKlasu.brojDokumenata);
 				label_usp.Text =( Convert.ToString(((double)tocno/ (double)skupZaKlasu.brojDokumenata) * 100.0) + "%"); 
-				label_usp.Text += Convert.ToString(tocno);
+				label_usp.Text += " (" + Convert.ToString(tocno) + ")";
 				broj_dok_klasi = skupZaKlasu.brojDokumenata;
 				button3.Enabled = true;
 				return;
@@ -584,6 +585,7 @@ namespace klasifikator
 			else nacin ="Fuzzy K-nn";
 			rezultati rezul = new rezultati(lista_kategorija, broj_dok_klasi, tocno, nacin);
 			rezul.ShowDialog();
+			rezul.Dispose();
 		}
 
 		private void button4_Click(object sender, System.EventArgs e)

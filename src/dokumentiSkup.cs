@@ -89,6 +89,7 @@ namespace klasifikator
 			StringTokenizer strTok;														//rastavljac stringova
 			string stemp;																//pomocni string
 			int duz_linije = 0;															//duzina svih linija procitanih iz datoteke
+			using (recStr)																//zatvara datoteku i kad ucitavanje baci iznimku
 			while((linija = recStr.ReadLine()) != null)									//dokle ne dodjes do kraja datoteke
 			{
 				duz_linije = duz_linije + linija.Length;
@@ -134,7 +135,6 @@ namespace klasifikator
 				broj_dok ++;
 				prozor.Value = duz_linije;														//update progressbar-a
 			}
-			recStr.Close();																	//zatvori input stream
 			prozor.Value = prozor.Maximum;														//namjesti progress bar na 100 posto
 			return true;
 		}
@@ -443,9 +443,8 @@ namespace klasifikator
 			// K must leave room for K + 1 initial candidates within the corpus.
 			if (K >= broj_dok) throw new Exception("Nemoguca klasifikacija! Prevelik parametar K");
 			if (K <= 0) throw new Exception("Nemoguca klasifikacija! Krivo zadan parametar K");
-			// m = 1 makes the exponent -2/(m-1) divide by zero, so that call gives infinite
-			// weights.
-			if (m > 2.0 || m < 1.0) throw new Exception("Nemoguca klasifikacija! Krivo zadan parametar m");
+			// m = 1 would make the exponent -2/(m-1) divide by zero, so m must be above 1.
+			if (m > 2.0 || m <= 1.0) throw new Exception("Nemoguca klasifikacija! Krivo zadan parametar m");
 			ArrayList KNajbl = new ArrayList(K+1);
 			dohvati_K(dok, K, ref KNajbl, zast);
 			dok.zas_fuzzy = true;

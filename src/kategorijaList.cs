@@ -34,6 +34,7 @@ namespace klasifikator
 			string ime,sifra;
 			kategorijaInfo pomocna;
 			int brojac=0;
+			using(datoread)
 			while((red = datoread.ReadLine()) != null)
 			{
 				ime="";
@@ -45,7 +46,6 @@ namespace klasifikator
 				pomocna = new kategorijaInfo(ime, sifra, ++brojac);
 				lista_kategorija.Add(pomocna);
 			}
-			datoread.Close();
 			return true;
 		}
 		public bool dodaj_kategoriju(kategorijaInfo nova)
