@@ -451,20 +451,20 @@ namespace klasifikator
 			dok.postavi_fuzzy(kategorije.broj);
 			for (int J = 0; J < kategorije.broj; J++)
 			{
-				double Titeza = 0.0;				//ukupna tezino trenutne kategorije
+				double ukupna_tezina = 0.0;				//ukupna tezino trenutne kategorije
 				double tez = 0.0;					//tezina potrebna zbog slazenja kategorije
-				double Fros = 0.0;					//vrijednost pridruzivanja dokumenta trenutnoj kategoriji
+				double pripadnost = 0.0;					//vrijednost pridruzivanja dokumenta trenutnoj kategoriji
 				for (int i = 0; i < K; i++)			//svih K (objekata)dokumenata u KNN algoritamu
 				{
 					// Inverse distance weight d^(-2/(m-1)); with m = 2 and d = 0.5 it is 4. A zero
 					// distance gives infinity and the membership becomes NaN.
 					tez = Math.Pow(Math.Abs(((KSet) KNajbl[i]).tezina),(-2.0/(m-1.0)));						//potenciraj rang - udaljenost 'i'-og od ispitivanog dokumenta
-					Titeza = Titeza + tez;
+					ukupna_tezina = ukupna_tezina + tez;
 					// KSet numbers are 1-based document positions, hence the -1; training
 					// documents must already have fuzzy sets from uci_set.
-					Fros = Fros + tez * ((dokument)lista_dokum[((KSet) KNajbl[i]).broj-1]).kategorijaFuzzy.dohvati_vrijednost(J+1);				
+					pripadnost = pripadnost + tez * ((dokument)lista_dokum[((KSet) KNajbl[i]).broj-1]).kategorijaFuzzy.dohvati_vrijednost(J+1);				
 				}
-				dok.kategorijaFuzzy.postavi_vrijednost(Fros/Titeza,J+1);											//za svaku kategoriju
+				dok.kategorijaFuzzy.postavi_vrijednost(pripadnost/ukupna_tezina,J+1);											//za svaku kategoriju
 			}
 			return dok.procijeni_kategoriju();
 		}
