@@ -570,7 +570,7 @@ namespace klasifikator
 		/// </summary>
 		private void radio_changed(object sender, System.EventArgs e)
 		{						
-			if((RadioButton)sender == radio_knn) radio_fuzzy.Checked = !radio_knn.Checked;
+			if(sender == radio_knn) radio_fuzzy.Checked = !radio_knn.Checked;
 			else  radio_knn.Checked = !radio_fuzzy.Checked;
 			checkBox1.Enabled = !radio_knn.Checked;
 		}

@@ -203,19 +203,17 @@ namespace klasifikator
 			prozor.Step = 1;
 			if (zas)
 			{
-				// j ends equal to broj_dok; it is the total passed as k to postavi_fuzzy_2, so the
-				// shares there are category size divided by corpus size.
-				int j = 0;
+				// broj_dok is the total passed as k to postavi_fuzzy_2, so the shares there are
+				// category size divided by corpus size.
 				for (int i = 0 ; i < broj_dok; i++)
 				{
 					// Category document counts are added on every call, so calling uci_set twice
 					// doubles them.
 					kategorije.povecaj_brojdok(((dokument)lista_dokum[i]).broj_kategorije);
-					j++;
 				}
 				for (int i = 0; i < broj_dok; i++)
 				{ 
-					((dokument)lista_dokum[i]).postavi_fuzzy_2(kategorije.broj,kategorije,j);
+					((dokument)lista_dokum[i]).postavi_fuzzy_2(kategorije.broj,kategorije,broj_dok);
 					prozor.PerformStep();
 				}
 					
@@ -251,12 +249,12 @@ namespace klasifikator
 						{
 							while (((rijec)prvi.lista_rijeci[i]).broj < ((rijec)drugi.lista_rijeci[j]).broj)	// ..... prvoga dokumenta manja od trenutne rijeci drugog dokumenta(iz pomocne matrice rijeci)
 							{
-								udalj = udalj + Math.Pow((double)((rijec)prvi.lista_rijeci[i]).broj_pojavljivanja,2);	//kvadrira trenutno stanje i dodaje na udaljenost
+								udalj = udalj + Math.Pow(((rijec)prvi.lista_rijeci[i]).broj_pojavljivanja,2);	//kvadrira trenutno stanje i dodaje na udaljenost
 								i++;
 							}
 							while (((rijec)prvi.lista_rijeci[i]).broj > ((rijec)drugi.lista_rijeci[j]).broj)	// nastavlja kada se ustanovi da trenutna rijec iz .....
 							{
-								udalj = udalj + Math.Pow((double)((rijec)drugi.lista_rijeci[j]).broj_pojavljivanja,2);	// ..... drugog dokumenta manja od trenutne rijeci prvog dokumenta(iz pomocne matrice rijeci)
+								udalj = udalj + Math.Pow(((rijec)drugi.lista_rijeci[j]).broj_pojavljivanja,2);	// ..... drugog dokumenta manja od trenutne rijeci prvog dokumenta(iz pomocne matrice rijeci)
 								j++;
 							}
 							if (((rijec)prvi.lista_rijeci[i]).broj == ((rijec)drugi.lista_rijeci[j]).broj)			//ako se ustanovi da su ove dvije rijeci jednake onda ovaj uvjet nece bit ispunjen ni u jednom od dolje navedenih slucajeva
@@ -265,7 +263,7 @@ namespace klasifikator
 								// are exhausted; comparing against broj_rijeci is what identifies
 								// the marker.
 								if (i == prvi.broj_rijeci && j == drugi.broj_rijeci) break;			//oba dokumenta su dosla do stoppera
-								udalj = udalj + Math.Pow((double)(((rijec)prvi.lista_rijeci[i]).broj_pojavljivanja - ((rijec)drugi.lista_rijeci[j]).broj_pojavljivanja),2);
+								udalj = udalj + Math.Pow(((rijec)prvi.lista_rijeci[i]).broj_pojavljivanja - ((rijec)drugi.lista_rijeci[j]).broj_pojavljivanja,2);
 								i++;j++;
 							}
 	
@@ -328,7 +326,7 @@ namespace klasifikator
 						double norm = 0;
 						// Case 4 builds a weighted copy of 'drugi' so its weights and norm are
 						// computed without changing the stored training document.
-						dokument temp = new dokument(drugi.redni_broj, drugi.broj_kategorije, (uint) drugi.broj_rijeci);
+						dokument temp = new dokument(drugi.redni_broj, drugi.broj_kategorije, drugi.broj_rijeci);
 						for (j = 0; j < drugi.broj_rijeci; j++)
 						{
 							// Document frequency here is the corpus count plus 1 for words present
