@@ -28,10 +28,10 @@ namespace klasifikator
 			this.sifra = sifra;
 		}
 
-		public kategorijaInfo(string ime, int sifra)
+		public kategorijaInfo(string ime, int broj)
 		{
 			this.ime = ime;
-			this.broj = sifra;
+			this.broj = broj;
 		}
 
 		public kategorijaInfo(string ime, string sifra, int broj)
@@ -45,9 +45,9 @@ namespace klasifikator
 		{
 			this.sifra = sifra;
 		}
-		public void postavi_sifra(int sifra)
+		public void postavi_broj(int broj)
 		{
-			this.broj = sifra;
+			this.broj = broj;
 		}
 		public void postavi_sifra(string sifra, int broj)
 		{
